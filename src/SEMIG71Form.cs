@@ -146,11 +146,10 @@ namespace SEMIG71
         #region Popups
         private bool GetRegistryValue()
         {
-            // Registry.GetValue returns null when the key itself is missing, so null marks a first
-            // run. On a first run all four values are written with the current defaults, including
-            // an empty license code. If the key exists but the value is absent, the default 0
-            // comes back instead, which is not null.
-            object o = Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Pelsania\\SEMIG71\\", "LicenseCode", 0);
+            // A missing key or value gives null on .NET and the null default on Mono, so null marks
+            // a first run. On a first run all four values are written with the current defaults,
+            // including an empty license code.
+            object o = Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Pelsania\\SEMIG71\\", "LicenseCode", null);
             if (o == null)
             {
                 Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\Pelsania\\SEMIG71\\", "Resolution", nResolution, RegistryValueKind.DWord);
@@ -1072,7 +1071,7 @@ namespace SEMIG71
                                 var strexport = _svg.ToString();
                                 if (bDemo)
                                     strexport = _strSVG;
-                                fs.Write(System.Text.Encoding.ASCII.GetBytes(strexport));
+                                fs.Write(System.Text.Encoding.ASCII.GetBytes(strexport), 0, System.Text.Encoding.ASCII.GetByteCount(strexport));
                             }
                             else
                             {
