@@ -1381,28 +1381,25 @@ namespace SEMIG71
 
         private void ResolutionComboBox_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (nResolution != ResolutionComboBox.SelectedIndex)
-            {
-                nResolution = ResolutionComboBox.SelectedIndex;
+            nResolution = ResolutionComboBox.SelectedIndex;
 
-                switch (nResolution)
-                {
-                    case 0:
-                        // fDPI is static, so it is shared by every instance of this form. Only the
-                        // export uses it; the preview uses fPPI. It is changed only when the
-                        // selection differs from nResolution.
-                        SEMIG71Form.fDPI = 29f; // 300 dpi
-                        break;
-                    case 1:
-                        SEMIG71Form.fDPI = 58f; // 600 dpi
-                        break;
-                    case 2:
-                        SEMIG71Form.fDPI = 116f; // 1200 dpi
-                        break;
-                    case 3:
-                        SEMIG71Form.fDPI = 232f; // 2400 dpi
-                        break;
-                }
+            switch (nResolution)
+            {
+                case 0:
+                    // fDPI is static, so it is shared by every instance of this form. Only the
+                    // export uses it; the preview uses fPPI. It follows every selection,
+                    // including the one the constructor makes.
+                    SEMIG71Form.fDPI = 29f; // 300 dpi
+                    break;
+                case 1:
+                    SEMIG71Form.fDPI = 58f; // 600 dpi
+                    break;
+                case 2:
+                    SEMIG71Form.fDPI = 116f; // 1200 dpi
+                    break;
+                case 3:
+                    SEMIG71Form.fDPI = 232f; // 2400 dpi
+                    break;
             }
         }
 
