@@ -1071,7 +1071,8 @@ namespace SEMIG71
                                 var strexport = _svg.ToString();
                                 if (bDemo)
                                     strexport = _strSVG;
-                                fs.Write(System.Text.Encoding.ASCII.GetBytes(strexport), 0, System.Text.Encoding.ASCII.GetByteCount(strexport));
+                                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(strexport);
+                                fs.Write(bytes, 0, bytes.Length);
                             }
                             else
                             {
