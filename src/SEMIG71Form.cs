@@ -427,7 +427,7 @@ namespace SEMIG71
             {
                 LogTextBox.Text = "The first character of Part No. should be 'P'.";
                 StringBuilder _sb = new StringBuilder(strPartNo);
-                _sb[0] = 'P';
+                _sb.Insert(0, 'P');
                 strPartNo = _sb.ToString();
             }
 
@@ -441,8 +441,7 @@ namespace SEMIG71
             {
                 LogTextBox.Text = "The first two characters of Lot No. should be '1T'.";
                 StringBuilder _sb = new StringBuilder(strLotNo);
-                _sb[0] = '1';
-                _sb[1] = 'T';
+                _sb.Insert(0, "1T");
                 strLotNo = _sb.ToString();
             }
 

@@ -145,7 +145,7 @@ namespace SEMIG71.Tests
         {
             using (SEMIG71Form form = Start(0))
             {
-                Find<TextBox>(form, "PartsNoTextBox").Text = "X1234";
+                Find<TextBox>(form, "PartsNoTextBox").Text = "1234";
                 Click(form, "ExportButton");
                 Assert.Equal(new[] { Path.Combine(Folder, "P1234.png") }, Directory.GetFiles(Folder));
             }
