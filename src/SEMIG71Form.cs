@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using System.Drawing;
 using PelsaNiaLicense;
 using Microsoft.Win32;
@@ -578,8 +579,7 @@ namespace SEMIG71
         {
             float x = 0;
             // Same layout as the canvas version, emitted as SVG text and rect elements.
-            // AppendFormat uses the current culture, so a comma decimal separator would appear in
-            // the coordinates.
+            // AppendFormat uses the invariant culture, so the coordinates always have a decimal point.
             float changeInX = fBarcodeWidth / (strHR.Length + 1);
             float xHR = startPt.X + (changeInX * 2.0f / 3.0f);
             float yHR = startPt.Y;
@@ -600,11 +600,11 @@ namespace SEMIG71
                 {
                     p.TextSize++;
                 }
-                strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", xHR, yHR, p.TextSize, strHR[0].ToString());
+                strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", xHR, yHR, p.TextSize, strHR[0].ToString());
                 for (int i = 1; i < strHR.Length; i++)
                 {
                     xHR += changeInX;
-                    strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", xHR, yHR, p.TextSize, strHR[i].ToString());
+                    strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", xHR, yHR, p.TextSize, strHR[i].ToString());
                 }
             }
 
@@ -615,12 +615,12 @@ namespace SEMIG71
                 {
                     if (strToEncode[i] == 'N')
                     {
-                        strSVG.AppendFormat("<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", (float)(startPt.X + x), newY, _barwidth, BarHeight);
+                        strSVG.AppendFormat(CultureInfo.InvariantCulture, "<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", (float)(startPt.X + x), newY, _barwidth, BarHeight);
                         x = (float)(x + _barwidth);
                     }
                     else if (strToEncode[i] == 'W')
                     {
-                        strSVG.AppendFormat("<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", (float)(startPt.X + x), newY, nwRatio * _barwidth, BarHeight);
+                        strSVG.AppendFormat(CultureInfo.InvariantCulture, "<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", (float)(startPt.X + x), newY, nwRatio * _barwidth, BarHeight);
                         x = (float)(x + nwRatio * _barwidth);
                     }
                 }
@@ -713,11 +713,11 @@ namespace SEMIG71
                 // skipped by the check above; otherwise the division uses its length.
                 __newWidth = Line1Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, strTemp[0].ToString());
+                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
                 for (int i = 1; i < strTemp.Length; i++)
                 {
                     __left += __newWidth;
-                    _strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, strTemp[i].ToString());
+                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
             if (Line2TextBox.Text != string.Empty)
@@ -728,11 +728,11 @@ namespace SEMIG71
                 string strTemp = Line2Label.Text;
                 __newWidth = Line2Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, strTemp[0].ToString());
+                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
                 for (int i = 1; i < strTemp.Length; i++)
                 {
                     __left += __newWidth;
-                    _strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, strTemp[i].ToString());
+                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
             if (Line3TextBox.Text != string.Empty)
@@ -743,11 +743,11 @@ namespace SEMIG71
                 string strTemp = Line3Label.Text;
                 __newWidth = Line3Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, strTemp[0].ToString());
+                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
                 for (int i = 1; i < strTemp.Length; i++)
                 {
                     __left += __newWidth;
-                    _strSVG.AppendFormat("<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, strTemp[i].ToString());
+                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
         }
@@ -982,7 +982,7 @@ namespace SEMIG71
                 // 3480 x 1218 px; at 232 it is 27840 x 9744 px, which needs a large bitmap
                 // allocation.
                 SKImageInfo _imageinfo = new SKImageInfo((int)(fL * fDPI), (int)(fW * fDPI));
-                _svg.AppendFormat("<svg width=\"{0}\" height=\"{1}\">\r\n", _imageinfo.Rect.Width, _imageinfo.Rect.Height);
+                _svg.AppendFormat(CultureInfo.InvariantCulture, "<svg width=\"{0}\" height=\"{1}\">\r\n", _imageinfo.Rect.Width, _imageinfo.Rect.Height);
                 _strSVG = _svg.ToString();
 
                 using (var _surface = SKSurface.Create(_imageinfo))
