@@ -331,7 +331,8 @@ namespace SEMIG71
                 // that order. Form coordinates are compared with the logo's location, which is
                 // valid because the logo is a direct child of the form.
                 if (e.X >= LogoPictureBox.Location.X + LogoPictureBox.Size.Width - nDif
-                    && e.X <= LogoPictureBox.Location.X + LogoPictureBox.Size.Width + nDif)
+                    && e.X <= LogoPictureBox.Location.X + LogoPictureBox.Size.Width + nDif
+                    && e.Y >= LogoPictureBox.Top - nDif && e.Y <= LogoPictureBox.Bottom + nDif)
                 {
                     Cursor.Current = Cursors.SizeWE;
                     bBeginResizeRight = true;
@@ -342,7 +343,8 @@ namespace SEMIG71
             if (!bBeginResizeDown)
             {
                 if (e.Y >= LogoPictureBox.Location.Y + LogoPictureBox.Size.Height - nDif
-                    && e.Y <= LogoPictureBox.Location.Y + LogoPictureBox.Size.Height + nDif)
+                    && e.Y <= LogoPictureBox.Location.Y + LogoPictureBox.Size.Height + nDif
+                    && e.X >= LogoPictureBox.Left - nDif && e.X <= LogoPictureBox.Right + nDif)
                 {
                     Cursor.Current = Cursors.SizeNS;
                     bBeginResizeDown = true;
@@ -353,7 +355,8 @@ namespace SEMIG71
             if (!bBeginResizeLeft)
             {
                 if (e.X >= LogoPictureBox.Location.X - nDif
-                    && e.X <= LogoPictureBox.Location.X + nDif)
+                    && e.X <= LogoPictureBox.Location.X + nDif
+                    && e.Y >= LogoPictureBox.Top - nDif && e.Y <= LogoPictureBox.Bottom + nDif)
                 {
                     Cursor.Current = Cursors.SizeWE;
                     bBeginResizeLeft = true;
@@ -364,7 +367,8 @@ namespace SEMIG71
             if (!bBeginResizeTop)
             {
                 if (e.Y >= LogoPictureBox.Location.Y - nDif
-                    && e.Y <= LogoPictureBox.Location.Y + nDif)
+                    && e.Y <= LogoPictureBox.Location.Y + nDif
+                    && e.X >= LogoPictureBox.Left - nDif && e.X <= LogoPictureBox.Right + nDif)
                 {
                     Cursor.Current = Cursors.SizeNS;
                     bBeginResizeTop = true;
