@@ -312,8 +312,9 @@ namespace SEMIG71
                 if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
                     strLogoFileName = fileDialog.FileName;
-                    // Image.FromFile keeps the file open while the image is in use. The file
-                    // filter index 2 preselects JPEG.
+                    // Image.FromFile keeps the file open while the image is in use, so the previous
+                    // logo is disposed to release its file. The file filter index 2 preselects JPEG.
+                    LogoPictureBox.Image?.Dispose();
                     LogoPictureBox.Image = Image.FromFile(strLogoFileName);
                 }
             }
