@@ -674,8 +674,9 @@ namespace SEMIG71
             sKPaint.FilterQuality = SKFilterQuality.High;
             Bitmap _Bitmap;
             using (var ms = new MemoryStream(imageBytes))
+            using (var _streamBitmap = new System.Drawing.Bitmap(ms))
             {
-                _Bitmap = new System.Drawing.Bitmap(ms);
+                _Bitmap = new System.Drawing.Bitmap(_streamBitmap);
             }
 
             // Convert Bitmap image to Group of Curves(Points)
@@ -929,8 +930,10 @@ namespace SEMIG71
                 using (var image = _surface.Snapshot())
                 using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
                 using (var mem = new MemoryStream(data.ToArray()))
+                using (var decoded = new System.Drawing.Bitmap(mem, false))
                 {
-                    var bitmap = new System.Drawing.Bitmap(mem, false);
+                    var bitmap = new System.Drawing.Bitmap(decoded);
+                    SEMIG71PictureBox.Image?.Dispose();
                     SEMIG71PictureBox.Image = bitmap;
                 }
                 }
