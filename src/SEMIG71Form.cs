@@ -662,7 +662,9 @@ namespace SEMIG71
             __newWidth = LogoPictureBox.Width / fSupWidth * fSup * fDPI;
             __newTop = LogoPictureBox.Height / fSupHeight * fW * fDPI;
             var _imageInfo = new SKImageInfo((int)__newWidth, (int)__newTop);
+            SKBitmap decodedBitmap = sourceBitmap;
             sourceBitmap = sourceBitmap.Resize(_imageInfo, SKBitmapResizeMethod.Box);
+            decodedBitmap.Dispose();
             __left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
             // Top is measured from the preview box's top, so the preview's screen position is the
             // label's y origin. X is measured from the form's left edge.
@@ -756,6 +758,11 @@ namespace SEMIG71
                     _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
+            sourceBitmap.Dispose();
+            sKPaint.Dispose();
+            _paint.Dispose();
+            imageStream.Dispose();
+            _Bitmap.Dispose();
         }
 
         private void DrawSupplierField(SKCanvas _bcsimg)
@@ -779,7 +786,9 @@ namespace SEMIG71
             var _imageInfo = new SKImageInfo((int)__newWidth, (int)__newTop);
 
 
+            SKBitmap decodedBitmap = sourceBitmap;
             sourceBitmap = sourceBitmap.Resize(_imageInfo, SKBitmapResizeMethod.Box);
+            decodedBitmap.Dispose();
             __left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
             __top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
 
@@ -853,6 +862,10 @@ namespace SEMIG71
                     _bcsimg.DrawText(strTemp[i].ToString(), __left, __top, _paint);
                 }
             }
+            sourceBitmap.Dispose();
+            sKPaint.Dispose();
+            _paint.Dispose();
+            imageStream.Dispose();
         }
 
         private void DrawBarcode()
