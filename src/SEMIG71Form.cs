@@ -645,10 +645,10 @@ namespace SEMIG71
 
         private void DrawSupplierField(ref StringBuilder _strSVG)
         {
-            float __newWidth = 0;
-            float __left = 0;
-            float __top = 0;
-            float __newTop = 0;
+            float _newWidth = 0;
+            float _left = 0;
+            float _top = 0;
+            float _newHeight = 0;
 
             // Image 그리기
             MemoryStream imageStream = new MemoryStream();
@@ -659,16 +659,16 @@ namespace SEMIG71
             // Form pixels map to label pixels by scaling the 240 px supplier area to fSup (40 mm)
             // wide and fW (42 mm) high, times fDPI. For example, the 101x70 logo at fDPI 29
             // becomes (int)488.2 x (int)355.25 = 488 x 355.
-            __newWidth = LogoPictureBox.Width / fSupWidth * fSup * fDPI;
-            __newTop = LogoPictureBox.Height / fSupHeight * fW * fDPI;
-            var _imageInfo = new SKImageInfo((int)__newWidth, (int)__newTop);
+            _newWidth = LogoPictureBox.Width / fSupWidth * fSup * fDPI;
+            _newHeight = LogoPictureBox.Height / fSupHeight * fW * fDPI;
+            var _imageInfo = new SKImageInfo((int)_newWidth, (int)_newHeight);
             SKBitmap decodedBitmap = sourceBitmap;
             sourceBitmap = sourceBitmap.Resize(_imageInfo, SKBitmapResizeMethod.Box);
             decodedBitmap.Dispose();
-            __left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
+            _left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
             // Top is measured from the preview box's top, so the preview's screen position is the
             // label's y origin. X is measured from the form's left edge.
-            __top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+            _top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
 
             SKColor fillcolor = new SKColor((byte)255, (byte)255, (byte)255, (byte)255);
             SKPaint sKPaint = new SKPaint();
@@ -688,7 +688,7 @@ namespace SEMIG71
             // placement and the size passed to Export2SVG come from the resized bitmap.
             Matrix = CsPotrace.Potrace.BitMapToBinary(_Bitmap, 130);
             Potrace.potrace_trace(Matrix, ListOfCurveArray);
-            var _svg = Potrace.Export2SVG(ListOfCurveArray, __left, __top, sourceBitmap.Width, sourceBitmap.Height);
+            var _svg = Potrace.Export2SVG(ListOfCurveArray, _left, _top, sourceBitmap.Width, sourceBitmap.Height);
             _strSVG.Append(_svg);
 
             SKPaint _paint = new SKPaint()
@@ -712,50 +712,50 @@ namespace SEMIG71
             float ftempH = _paint.TextSize;
             if (Line1TextBox.Text != string.Empty)
             {
-                __left = Line1Label.Location.X / fSupWidth * fSup * fDPI;
-                __top = (Line1Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
-                __top += ftempH;
+                _left = Line1Label.Location.X / fSupWidth * fSup * fDPI;
+                _top = (Line1Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+                _top += ftempH;
                 string strTemp = Line1Label.Text;
                 // Characters are spaced evenly over the on-screen label width rather than by glyph
                 // advance, so exported spacing follows the preview width. An empty label text is
                 // skipped by the check above; otherwise the division uses its length.
-                __newWidth = Line1Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
+                _newWidth = Line1Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
+                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", _left, _top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
                 for (int i = 1; i < strTemp.Length; i++)
                 {
-                    __left += __newWidth;
-                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
+                    _left += _newWidth;
+                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", _left, _top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
             if (Line2TextBox.Text != string.Empty)
             {
-                __left = Line2Label.Location.X / fSupWidth * fSup * fDPI;
-                __top = (Line2Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
-                __top += ftempH;
+                _left = Line2Label.Location.X / fSupWidth * fSup * fDPI;
+                _top = (Line2Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+                _top += ftempH;
                 string strTemp = Line2Label.Text;
-                __newWidth = Line2Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
+                _newWidth = Line2Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
+                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", _left, _top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
                 for (int i = 1; i < strTemp.Length; i++)
                 {
-                    __left += __newWidth;
-                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
+                    _left += _newWidth;
+                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", _left, _top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
             if (Line3TextBox.Text != string.Empty)
             {
-                __left = Line3Label.Location.X / fSupWidth * fSup * fDPI;
-                __top = (Line3Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
-                __top += ftempH;
+                _left = Line3Label.Location.X / fSupWidth * fSup * fDPI;
+                _top = (Line3Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+                _top += ftempH;
                 string strTemp = Line3Label.Text;
-                __newWidth = Line3Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
+                _newWidth = Line3Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
+                _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", _left, _top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[0].ToString()));
                 for (int i = 1; i < strTemp.Length; i++)
                 {
-                    __left += __newWidth;
-                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", __left, __top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
+                    _left += _newWidth;
+                    _strSVG.AppendFormat(CultureInfo.InvariantCulture, "<text x=\"{0}\" y=\"{1}\" font-size=\"{2}\">{3}</text>\r\n", _left, _top, _paint.TextSize, System.Security.SecurityElement.Escape(strTemp[i].ToString()));
                 }
             }
             sourceBitmap.Dispose();
@@ -767,10 +767,10 @@ namespace SEMIG71
 
         private void DrawSupplierField(SKCanvas _bcsimg)
         {
-            float __newWidth = 0;
-            float __left = 0;
-            float __top = 0;
-            float __newTop = 0;
+            float _newWidth = 0;
+            float _left = 0;
+            float _top = 0;
+            float _newHeight = 0;
 
             // Image 그리기
             MemoryStream imageStream = new MemoryStream();
@@ -781,16 +781,16 @@ namespace SEMIG71
 
             // Same mapping as the SVG version. Here the resized bitmap is drawn directly at the
             // mapped position.
-            __newWidth = LogoPictureBox.Width / fSupWidth * fSup * fDPI;
-            __newTop = LogoPictureBox.Height / fSupHeight * fW * fDPI;
-            var _imageInfo = new SKImageInfo((int)__newWidth, (int)__newTop);
+            _newWidth = LogoPictureBox.Width / fSupWidth * fSup * fDPI;
+            _newHeight = LogoPictureBox.Height / fSupHeight * fW * fDPI;
+            var _imageInfo = new SKImageInfo((int)_newWidth, (int)_newHeight);
 
 
             SKBitmap decodedBitmap = sourceBitmap;
             sourceBitmap = sourceBitmap.Resize(_imageInfo, SKBitmapResizeMethod.Box);
             decodedBitmap.Dispose();
-            __left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
-            __top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+            _left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
+            _top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
 
             SKColor fillcolor = new SKColor((byte)255, (byte)255, (byte)255, (byte)255);
             SKPaint sKPaint = new SKPaint()
@@ -798,7 +798,7 @@ namespace SEMIG71
                 Color = fillcolor,
                 FilterQuality = SKFilterQuality.High
             };
-            _bcsimg.DrawBitmap(sourceBitmap, __left, __top, sKPaint);
+            _bcsimg.DrawBitmap(sourceBitmap, _left, _top, sKPaint);
 
             SKPaint _paint = new SKPaint()
             {
@@ -817,49 +817,49 @@ namespace SEMIG71
             float ftempH = _paint.TextSize;
             if (Line1TextBox.Text != string.Empty)
             {
-                __left = Line1Label.Location.X / fSupWidth * fSup * fDPI;
-                __top = (Line1Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
-                __top += ftempH;
+                _left = Line1Label.Location.X / fSupWidth * fSup * fDPI;
+                _top = (Line1Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+                _top += ftempH;
                 string strTemp = Line1Label.Text;
-                __newWidth = Line1Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
+                _newWidth = Line1Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _bcsimg.DrawText(strTemp[0].ToString(), __left, __top, _paint);
+                _bcsimg.DrawText(strTemp[0].ToString(), _left, _top, _paint);
                 for (int i = 1; i < strTemp.Length; i++)
                 {
-                    __left += __newWidth;
-                    _bcsimg.DrawText(strTemp[i].ToString(), __left, __top, _paint);
+                    _left += _newWidth;
+                    _bcsimg.DrawText(strTemp[i].ToString(), _left, _top, _paint);
                 }
             }
 
             if (Line2TextBox.Text != string.Empty)
             {
-                __left = Line2Label.Location.X / fSupWidth * fSup * fDPI;
-                __top = (Line2Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
-                __top += ftempH;
+                _left = Line2Label.Location.X / fSupWidth * fSup * fDPI;
+                _top = (Line2Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+                _top += ftempH;
                 string strTemp = Line2Label.Text;
-                __newWidth = Line2Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
+                _newWidth = Line2Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _bcsimg.DrawText(strTemp[0].ToString(), __left, __top, _paint);
+                _bcsimg.DrawText(strTemp[0].ToString(), _left, _top, _paint);
                 for (int i = 1; i < strTemp.Length; i++)
                 {
-                    __left += __newWidth;
-                    _bcsimg.DrawText(strTemp[i].ToString(), __left, __top, _paint);
+                    _left += _newWidth;
+                    _bcsimg.DrawText(strTemp[i].ToString(), _left, _top, _paint);
                 }
             }
 
             if (Line3TextBox.Text != string.Empty)
             {
-                __left = Line3Label.Location.X / fSupWidth * fSup * fDPI;
-                __top = (Line3Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
-                __top += ftempH;
+                _left = Line3Label.Location.X / fSupWidth * fSup * fDPI;
+                _top = (Line3Label.Location.Y - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
+                _top += ftempH;
                 string strTemp = Line3Label.Text;
-                __newWidth = Line3Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
+                _newWidth = Line3Label.Width / fSupWidth * fSup * fDPI / strTemp.Length;
 
-                _bcsimg.DrawText(strTemp[0].ToString(), __left, __top, _paint);
+                _bcsimg.DrawText(strTemp[0].ToString(), _left, _top, _paint);
                 for (int i = 1; i < strTemp.Length; i++)
                 {
-                    __left += __newWidth;
-                    _bcsimg.DrawText(strTemp[i].ToString(), __left, __top, _paint);
+                    _left += _newWidth;
+                    _bcsimg.DrawText(strTemp[i].ToString(), _left, _top, _paint);
                 }
             }
             sourceBitmap.Dispose();
