@@ -494,7 +494,7 @@ namespace SEMIG71
             }
         }
 
-        private void DrawFixedLinear(SKCanvas dmg, Point startPt, string strToEncode, string strHR, float nwRatio, float fBarcodeWidth, float _barwidth, float BarHeight, float fGapHeight, float _hrTextHeight, float _fCusPointSize, bool bDemo)
+        private void DrawFixedLinear(SKCanvas canvas, Point startPt, string strToEncode, string strHR, float nwRatio, float fBarcodeWidth, float _barwidth, float BarHeight, float fGapHeight, float _hrTextHeight, float _fCusPointSize, bool bDemo)
         {
             float x = 0;
             // Character pitch spreads the text over width/(length+1) steps, and the first
@@ -521,12 +521,12 @@ namespace SEMIG71
                     p.TextSize++;
                 }
 
-                dmg.DrawText(strHR[0].ToString(), xHR, yHR, p);
+                canvas.DrawText(strHR[0].ToString(), xHR, yHR, p);
 
                 for (int i = 1; i < strHR.Length; i++)
                 {
                     xHR += changeInX;
-                    dmg.DrawText(strHR[i].ToString(), xHR, yHR, p);
+                    canvas.DrawText(strHR[i].ToString(), xHR, yHR, p);
                 }
             }
 
@@ -544,7 +544,7 @@ namespace SEMIG71
                     if (strToEncode[i] == 'N')
                     {
                         common.DrawRectangle(
-                            dmg,
+                            canvas,
                             (float)(startPt.X + x),
                             newY,
 
@@ -556,7 +556,7 @@ namespace SEMIG71
                     else if (strToEncode[i] == 'W')
                     {
                         common.DrawRectangle(
-                            dmg,
+                            canvas,
                             (float)(startPt.X + x),
                             newY,
 
@@ -966,7 +966,7 @@ namespace SEMIG71
             string pn = strPartNo;
             string ln = strLotNo;
             string qd = strQuantity + strProductionDate;
-            string _strClassName = string.Empty;
+            string _strFileName = string.Empty;
             string _strSVG = string.Empty;
             int w1 = 0, w2 = 0, w3 = 0;
             float nGap1 = 1f, nGap2 = 1f, nGap3 = 1f;
@@ -977,7 +977,7 @@ namespace SEMIG71
             // text as returned through ref, before any demo prefix is applied.
             strPartNo = Linear.Code39(ref pn).ToUpper();
             Linear.GetNWSize(_nwRatio, strPartNo, 1, ref nGap1);
-            _strClassName = pn;
+            _strFileName = pn;
 
             ln = ln.ToUpper();
             strLotNo = Linear.Code39(ref ln).ToUpper();
@@ -1016,12 +1016,12 @@ namespace SEMIG71
                 w2 = (int)(_pixel * nGap2 * fDPI);
                 w3 = (int)(_pixel * nGap3 * fDPI);
 
-                SKEncodedImageFormat _icoformat = SKEncodedImageFormat.Png;
+                SKEncodedImageFormat _imageFormat = SKEncodedImageFormat.Png;
                 string strExt = string.Empty;
                 switch (nFormat)
                 {
                     case 0:
-                        _icoformat = SKEncodedImageFormat.Png;
+                        _imageFormat = SKEncodedImageFormat.Png;
                         strExt = ".png";
                         DrawSupplierField(_bcsimg);
                         // Barcodes start past the 40 mm supplier field plus a 5 mm quiet zone. At
@@ -1036,7 +1036,7 @@ namespace SEMIG71
                             _nwRatio, (float)w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                             break;
                     case 1:
-                        _icoformat = SKEncodedImageFormat.Jpeg;
+                        _imageFormat = SKEncodedImageFormat.Jpeg;
                         strExt = ".jpg";
                         DrawSupplierField(_bcsimg);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)(fM * fDPI)), strPartNo, pn,
@@ -1060,7 +1060,7 @@ namespace SEMIG71
                         _strSVG = _strSVG + "</svg>";
                         break;
                     default:
-                        _icoformat = SKEncodedImageFormat.Png;
+                        _imageFormat = SKEncodedImageFormat.Png;
                         strExt = ".png";
                         DrawSupplierField(_bcsimg);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)(fM * fDPI)), strPartNo, pn,
@@ -1074,14 +1074,14 @@ namespace SEMIG71
                     // The snapshot is encoded for every format, even SVG, because the using blocks
                     // are shared. For SVG the encoded data is simply not written.
                     using (var image = _surface.Snapshot())
-                    using (var data = image.Encode(_icoformat, 100))
+                    using (var data = image.Encode(_imageFormat, 100))
                     {
                         // The file is named after the part number text. For example, part
                         // P1234567890 with the PNG format in folder F gives F\P1234567890.png.
                         // File.Create overwrites an existing file of that name.
-                        _strClassName = strFolder + "\\" + _strClassName + strExt;
+                        _strFileName = strFolder + "\\" + _strFileName + strExt;
 
-                        using (var fs = File.Create(_strClassName))
+                        using (var fs = File.Create(_strFileName))
                         {
                             // Format indexes 2 and 3 both write SVG text instead of the encoded
                             // bitmap. In demo mode only _strSVG is written, which holds nothing
@@ -1098,7 +1098,7 @@ namespace SEMIG71
                             {
                                 data.SaveTo(fs);
                             }
-                            LogTextBox.Text = _strClassName + " exported successfully.";
+                            LogTextBox.Text = _strFileName + " exported successfully.";
                         }
                     }
 
