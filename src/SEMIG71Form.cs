@@ -236,8 +236,8 @@ namespace SEMIG71
         }
         #endregion
 
-        #region pictureBox1 Event Handler
-        private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
+        #region LogoPictureBox Event Handler
+        private void LogoPictureBox_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -245,7 +245,7 @@ namespace SEMIG71
             }
         }
 
-        private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
+        private void LogoPictureBox_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -299,7 +299,7 @@ namespace SEMIG71
             }
         }
 
-        private void pictureBox1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void LogoPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             using (OpenFileDialog fileDialog = new System.Windows.Forms.OpenFileDialog())
             {
@@ -415,7 +415,7 @@ namespace SEMIG71
             }
         }
 
-        #endregion pictureBox1 Event Handler
+        #endregion LogoPictureBox Event Handler
         private bool CheckData()
         {
             strPartNo = PartsNoTextBox.Text;
