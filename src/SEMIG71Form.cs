@@ -249,8 +249,7 @@ namespace SEMIG71
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int nResult = 0;
-                nResult = CheckCoordinates(LogoPictureBox.Location.X, LogoPictureBox.Location.Y, LogoPictureBox.Width, LogoPictureBox.Height);
+                int nResult = CheckCoordinates(LogoPictureBox.Location.X, LogoPictureBox.Location.Y, LogoPictureBox.Width, LogoPictureBox.Height);
              
                 if (nResult == 0) // Normal
                 {
@@ -516,7 +515,7 @@ namespace SEMIG71
                 // The font grows in whole points until its cap height exceeds the human-readable
                 // height. The size ends just above the target, never at or below it. With an empty
                 // strHR the indexing at [0] below throws.
-                while (p.FontMetrics.CapHeight <= (float)_hrTextHeight)
+                while (p.FontMetrics.CapHeight <= _hrTextHeight)
                 {
                     p.TextSize++;
                 }
@@ -545,36 +544,36 @@ namespace SEMIG71
                     {
                         common.DrawRectangle(
                             canvas,
-                            (float)(startPt.X + x),
+                            startPt.X + x,
                             newY,
 
                             _barwidth,
                             BarHeight
                             );
-                        x = (float)(x + _barwidth);
+                        x = x + _barwidth;
                     }
                     else if (strToEncode[i] == 'W')
                     {
                         common.DrawRectangle(
                             canvas,
-                            (float)(startPt.X + x),
+                            startPt.X + x,
                             newY,
 
                             nwRatio * _barwidth,
                             BarHeight
                             );
-                        x = (float)(x + nwRatio * _barwidth);
+                        x = x + nwRatio * _barwidth;
                     }
                 }
                 else
                 {
                     if (strToEncode[i] == 'N')
                     {
-                        x = (float)(x + _barwidth);
+                        x = x + _barwidth;
                     }
                     else if (strToEncode[i] == 'W')
                     {
-                        x = (float)(x + nwRatio * _barwidth);
+                        x = x + nwRatio * _barwidth;
                     }
                 }
             }
@@ -601,7 +600,7 @@ namespace SEMIG71
 
                 // The font size is grown on an SKPaint only to measure cap height. The resulting
                 // TextSize is written as the SVG font-size.
-                while (p.FontMetrics.CapHeight <= (float)_hrTextHeight)
+                while (p.FontMetrics.CapHeight <= _hrTextHeight)
                 {
                     p.TextSize++;
                 }
@@ -620,24 +619,24 @@ namespace SEMIG71
                 {
                     if (strToEncode[i] == 'N')
                     {
-                        strSVG.AppendFormat(CultureInfo.InvariantCulture, "<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", (float)(startPt.X + x), newY, _barwidth, BarHeight);
-                        x = (float)(x + _barwidth);
+                        strSVG.AppendFormat(CultureInfo.InvariantCulture, "<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", startPt.X + x, newY, _barwidth, BarHeight);
+                        x = x + _barwidth;
                     }
                     else if (strToEncode[i] == 'W')
                     {
-                        strSVG.AppendFormat(CultureInfo.InvariantCulture, "<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", (float)(startPt.X + x), newY, nwRatio * _barwidth, BarHeight);
-                        x = (float)(x + nwRatio * _barwidth);
+                        strSVG.AppendFormat(CultureInfo.InvariantCulture, "<rect x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" style=\"fill:black; stroke:black;\" />\r\n", startPt.X + x, newY, nwRatio * _barwidth, BarHeight);
+                        x = x + nwRatio * _barwidth;
                     }
                 }
                 else
                 {
                     if (strToEncode[i] == 'N')
                     {
-                        x = (float)(x + _barwidth);
+                        x = x + _barwidth;
                     }
                     else if (strToEncode[i] == 'W')
                     {
-                        x = (float)(x + nwRatio * _barwidth);
+                        x = x + nwRatio * _barwidth;
                     }
                 }
             }
@@ -670,7 +669,7 @@ namespace SEMIG71
             // label's y origin. X is measured from the form's left edge.
             _top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
 
-            SKColor fillcolor = new SKColor((byte)255, (byte)255, (byte)255, (byte)255);
+            SKColor fillcolor = SKColors.White;
             SKPaint sKPaint = new SKPaint();
             sKPaint.Color = fillcolor;
             sKPaint.FilterQuality = SKFilterQuality.High;
@@ -792,7 +791,7 @@ namespace SEMIG71
             _left = LogoPictureBox.Left / fSupWidth * fSup * fDPI;
             _top = (LogoPictureBox.Top - SEMIG71PictureBox.Location.Y) / fSupHeight * fW * fDPI;
 
-            SKColor fillcolor = new SKColor((byte)255, (byte)255, (byte)255, (byte)255);
+            SKColor fillcolor = SKColors.White;
             SKPaint sKPaint = new SKPaint()
             {
                 Color = fillcolor,
@@ -920,7 +919,7 @@ namespace SEMIG71
                 // The scale factors are derived from the 480x240 preview box and the 0.4
                 // coefficient. X is 744*0.4/480 = 0.62 and Y is 42*9.3*0.4/240 ≈ 0.651, so
                 // everything drawn below is shrunk by those factors.
-                _bcsimg.Scale(((float)(fCus * fPPI * fCoefficient)) / this.SEMIG71PictureBox.Width, (fW * fPPI * fCoefficient) / this.SEMIG71PictureBox.Height);
+                _bcsimg.Scale((fCus * fPPI * fCoefficient) / this.SEMIG71PictureBox.Width, (fW * fPPI * fCoefficient) / this.SEMIG71PictureBox.Height);
 
                 // Each barcode's width is taken from the gap count reported by GetNWSize, times
                 // 0.25 mm, times px/mm, truncated to an int. For example, 100 units gives
@@ -934,11 +933,11 @@ namespace SEMIG71
                 // (int)(4*9.3) = 37. Row 2 is 4+3+8+2 = 17 mm (158) and row 3 is 4+6+16+4 = 30 mm
                 // (279). Each row takes text height + gap + bar height + gap.
                 DrawFixedLinear(_bcsimg, new Point((int)(fQ1 * fPPI), (int)(fM * fPPI * 2)), strPartNo, pn,
-                    _nwRatio, (float)w1, _pixel * fPPI, (fBH * fPPI), (fS * fPPI), (fH * fPPI), fCusPointSize * fPPI, bDemo);
+                    _nwRatio, w1, _pixel * fPPI, (fBH * fPPI), (fS * fPPI), (fH * fPPI), fCusPointSize * fPPI, bDemo);
                 DrawFixedLinear(_bcsimg, new Point((int)(fQ1 * fPPI), (int)((fM * 2 * fPPI) + (fH * fPPI) + (fBH * fPPI) + (2 * fS * fPPI))), strLotNo, ln,
-                    _nwRatio, (float)w2, _pixel * fPPI, (fBH * fPPI), (fS * fPPI), (fH * fPPI), fCusPointSize * fPPI, bDemo);
+                    _nwRatio, w2, _pixel * fPPI, (fBH * fPPI), (fS * fPPI), (fH * fPPI), fCusPointSize * fPPI, bDemo);
                 DrawFixedLinear(_bcsimg, new Point((int)(fQ1 * fPPI), (int)((fM * 2 * fPPI) + (2 * fH * fPPI) + (2 * fBH * fPPI) + (4 * fS * fPPI))), QD, qd,
-                    _nwRatio, (float)w3, _pixel * fPPI, (fBH * fPPI), (fS * fPPI), (fH * fPPI), fCusPointSize * fPPI, bDemo);
+                    _nwRatio, w3, _pixel * fPPI, (fBH * fPPI), (fS * fPPI), (fH * fPPI), fCusPointSize * fPPI, bDemo);
 
                 using (var image = _surface.Snapshot())
                 using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
@@ -1029,32 +1028,32 @@ namespace SEMIG71
                         // is at 15 mm (435) and row 3 at 28 mm (812), the same stacking as the
                         // preview but with a single top margin.
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)(fM * fDPI)), strPartNo, pn,
-                            _nwRatio, (float)w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + fH + fBH + 2 * fS) * fDPI)), strLotNo, ln,
-                            _nwRatio, (float)w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + 2 * fH + 2 * fBH + 4 * fS) * fDPI)), QD, qd,
-                            _nwRatio, (float)w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                             break;
                     case 1:
                         _imageFormat = SKEncodedImageFormat.Jpeg;
                         strExt = ".jpg";
                         DrawSupplierField(_bcsimg);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)(fM * fDPI)), strPartNo, pn,
-                            _nwRatio, (float)w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + fH + fBH + 2 * fS) * fDPI)), strLotNo, ln,
-                            _nwRatio, (float)w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + 2 * fH + 2 * fBH + 4 * fS) * fDPI)), QD, qd,
-                            _nwRatio, (float)w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         break;
                     case 2:
                     case 3:
                         DrawSupplierField(ref _svg);
                         DrawFixedLinear(ref _svg, new Point((int)((fSup + fQ1) * fDPI), (int)(fM * fDPI)), strPartNo, pn,
-                            _nwRatio, (float)w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(ref _svg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + fH + fBH + 2 * fS) * fDPI)), strLotNo, ln,
-                            _nwRatio, (float)w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(ref _svg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + 2 * fH + 2 * fBH + 4 * fS) * fDPI)), QD, qd,
-                            _nwRatio, (float)w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         strExt = ".svg";
                         _svg.Append("</svg>");
                         _strSVG = _strSVG + "</svg>";
@@ -1064,11 +1063,11 @@ namespace SEMIG71
                         strExt = ".png";
                         DrawSupplierField(_bcsimg);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)(fM * fDPI)), strPartNo, pn,
-                            _nwRatio, (float)w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w1, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + fH + fBH + 2 * fS) * fDPI)), strLotNo, ln,
-                            _nwRatio, (float)w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w2, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         DrawFixedLinear(_bcsimg, new Point((int)((fSup + fQ1) * fDPI), (int)((fM + 2 * fH + 2 * fBH + 4 * fS) * fDPI)), QD, qd,
-                            _nwRatio, (float)w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
+                            _nwRatio, w3, _pixel * fDPI, (fBH * fDPI), (fS * fDPI), (fH * fDPI), fCusPointSize * fDPI, bDemo);
                         break;
                 }
                     // The snapshot is encoded for every format, even SVG, because the using blocks
@@ -1155,8 +1154,7 @@ namespace SEMIG71
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int nResult = 0;
-                nResult = CheckCoordinates(Line1Label.Location.X, Line1Label.Location.Y, Line1Label.Width, Line1Label.Height);
+                int nResult = CheckCoordinates(Line1Label.Location.X, Line1Label.Location.Y, Line1Label.Width, Line1Label.Height);
 
                 if (nResult == 0) // Normal
                 {
@@ -1212,8 +1210,7 @@ namespace SEMIG71
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int nResult = 0;
-                nResult = CheckCoordinates(Line2Label.Location.X, Line2Label.Location.Y, Line2Label.Width, Line2Label.Height);
+                int nResult = CheckCoordinates(Line2Label.Location.X, Line2Label.Location.Y, Line2Label.Width, Line2Label.Height);
 
                 if (nResult == 0) // Normal
                 {
@@ -1269,8 +1266,7 @@ namespace SEMIG71
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int nResult = 0;
-                nResult = CheckCoordinates(Line3Label.Location.X, Line3Label.Location.Y, Line3Label.Width, Line3Label.Height);
+                int nResult = CheckCoordinates(Line3Label.Location.X, Line3Label.Location.Y, Line3Label.Width, Line3Label.Height);
 
                 if (nResult == 0) // Normal
                 {
