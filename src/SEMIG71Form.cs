@@ -431,9 +431,7 @@ namespace SEMIG71
             else if (strPartNo.Substring(0,1) != "P")
             {
                 LogTextBox.Text = "The first character of Part No. should be 'P'.";
-                StringBuilder _sb = new StringBuilder(strPartNo);
-                _sb.Insert(0, 'P');
-                strPartNo = _sb.ToString();
+                strPartNo = "P" + strPartNo;
             }
 
             // Check Lot Number.
@@ -445,9 +443,7 @@ namespace SEMIG71
             else if (strLotNo.Substring(0, 2) != "1T")
             {
                 LogTextBox.Text = "The first two characters of Lot No. should be '1T'.";
-                StringBuilder _sb = new StringBuilder(strLotNo);
-                _sb.Insert(0, "1T");
-                strLotNo = _sb.ToString();
+                strLotNo = "1T" + strLotNo;
             }
 
             // Check Quantity
